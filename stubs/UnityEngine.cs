@@ -174,6 +174,7 @@ namespace UnityEngine
                     foreach (Component c in o.componentes.ToArray())
                     {
                         if (!(c is MonoBehaviour mb) || !mb.enabled || o.destruido) continue;
+                        // Start only for scripts not started yet, Update only for started ones.
                         if (mb.iniciado == (metodo == "Start")) continue;
                         mb.iniciado = true;
                         MethodInfo m = c.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, Type.EmptyTypes);
