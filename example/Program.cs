@@ -87,8 +87,7 @@ public static class ExampleHost
             switch (p[0])
             {
                 case "wait":
-                    for (int i = (int)Math.Round(float.Parse(p[1], CultureInfo.InvariantCulture) * 60); i > 0; i--)
-                        Engine.Frame(1f / 60f);
+                    Wait(float.Parse(p[1], CultureInfo.InvariantCulture));
                     break;
                 case "click":
                     MonoBehaviour script = Find(p[1]).GetComponent<MonoBehaviour>();
@@ -118,6 +117,12 @@ public static class ExampleHost
         {
             Console.WriteLine($"cannot do \"{linha.Trim()}\": {(e.InnerException ?? e).Message}");
         }
+    }
+
+    /// <summary>Runs frames of 1/60 s for that long.</summary>
+    public static void Wait(float seconds)
+    {
+        for (int i = (int)Math.Round(seconds * 60); i > 0; i--) Engine.Frame(1f / 60f);
     }
 
     static GameObject Find(string nome) =>

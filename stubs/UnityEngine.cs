@@ -162,11 +162,11 @@ namespace UnityEngine
             Time.deltaTime = seconds;
             for (int i = destruicoes.Count - 1; i >= 0; i--)
             {
-                var d = destruicoes[i];
-                destruicoes[i] = (d.obj, d.t - seconds);
-                if (d.t - seconds > 0f) continue;
+                var (obj, resta) = (destruicoes[i].obj, destruicoes[i].t - seconds);
+                destruicoes[i] = (obj, resta);
+                if (resta > 0f) continue;
                 destruicoes.RemoveAt(i);
-                Destruir(d.obj);
+                Destruir(obj);
             }
             var vivos = objects.FindAll(o => o.activeSelf);
             foreach (string metodo in new[] { "Start", "Update" })

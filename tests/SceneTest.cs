@@ -44,10 +44,7 @@ public abstract class SceneTest : IDisposable
 
     protected int Count(string linha) => Regex.Matches(Trace, "^" + Regex.Escape(linha) + "\r?$", RegexOptions.Multiline).Count;
 
-    protected static void Wait(float segundos)
-    {
-        for (int i = (int)Math.Round(segundos * 60); i > 0; i--) Engine.Frame(1f / 60f);
-    }
+    protected static void Wait(float segundos) => ExampleHost.Wait(segundos);
 
     protected static void Frame() => Engine.Frame(1f / 60f);
 
