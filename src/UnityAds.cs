@@ -36,12 +36,12 @@ public class UnityAds : MonoBehaviour
         IEnumerator ShowBannerWhenReady ()
         {
             // Polls every half second for as long as the coroutine runs.
-            while (!Advertisement.IsReady ("Banner"))
+            while (!Advertisement.IsReady (bannerPlacement))
             {
                 yield return new WaitForSeconds (0.5f);
             }
 
-            Advertisement.Show (bannerPlacement);
+            Advertisement.Banner.Show (bannerPlacement);
     }
 
     // Update is called once per frame

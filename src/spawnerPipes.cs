@@ -27,6 +27,7 @@ public class spawnerPipes : MonoBehaviour
         if(gameManager.modoDificuldade == 1 || gameManager.modoDificuldade == 2) {
              GameObject pipes = (GameObject)Instantiate(pipesOBJ);
              pipes.transform.position = transform.position + new Vector3(0, Random.Range(-height, height), 0);
+             Destroy(pipes, 8.0f);
         }
     }
 

@@ -30,5 +30,11 @@ namespace UnityEngine.Advertisements
             Console.WriteLine("ad result " + viewerResult);
             options.resultCallback(viewerResult);
         }
+
+        /// <summary>The banner, shown in a strip over the game rather than full screen.</summary>
+        public static class Banner
+        {
+            public static void Show(string placementId) => Console.WriteLine("banner shown " + placementId);
+        }
     }
 }

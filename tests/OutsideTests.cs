@@ -30,7 +30,7 @@ public class OutsideTests : SceneTest
     public void OnlyAFinishedRewardedVideoGrantsTheRewardCoins(ShowResult resultado, int moedas)
     {
         Frame();
-        Assert.Equal(1, Count("ad shown Banner"));
+        Assert.Equal(1, Count("banner shown Banner"));
         gameManager.coins = 10;
         Advertisement.viewerResult = resultado;
         UnityAds.liberarReward = true;

@@ -48,9 +48,9 @@ public class PlayTests : SceneTest
         if (modo == 3)
             Assert.All(Live("coinOBJ(Clone)"), c => Assert.InRange(c.transform.position.y, -2f, 3f));
 
-        // Each pipe or goblin spawned in Update lives 8 s: 480 frames.
+        // Each pipe or goblin, the one from Start too, lives 8 s: 480 frames.
         Wait(200 / 60f);
-        Assert.InRange(Live("pipesOBJ(Clone)").Count + Live("goblinsOBJ(Clone)").Count - pipesAtStart, 479, 481);
+        Assert.InRange(Live("pipesOBJ(Clone)").Count + Live("goblinsOBJ(Clone)").Count, 479, 481);
     }
 
     [Theory]
