@@ -22,11 +22,9 @@ namespace UnityEngine.Advertisements
 
         public static bool IsReady(string placementId) => isInitialized;
 
-        public static void Show(string placementId) => Console.WriteLine("ad shown " + placementId);
-
         public static void Show(string placementId, ShowOptions options)
         {
-            Show(placementId);
+            Console.WriteLine("ad shown " + placementId);
             Console.WriteLine("ad result " + viewerResult);
             options.resultCallback(viewerResult);
         }
