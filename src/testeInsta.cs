@@ -20,7 +20,7 @@ public class testeInsta : MonoBehaviour
 
             // One objMove every 6 unpaused seconds; resetting to 0 drops any time past 6.
             if(contador >= 6.0f) {
-                    GameObject obj = (GameObject)Instantiate(objMove);
+                    Instantiate(objMove);
                     contador = 0;
                     print("Instanciou 1");
             }
