@@ -7,7 +7,7 @@ public class addScore : MonoBehaviour
         // Only the Player tag scores, and each trigger entry adds exactly one point.
         if (collision.gameObject.CompareTag("Player"))
         {
-            gameManager.scoreAtual = (gameManager.scoreAtual + 1);
+            gameManager.scoreAtual = gameManager.scoreAtual + 1;
             gameManager.atualizarScore = true;
             gameManager.liberarPim = true;
         }
