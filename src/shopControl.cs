@@ -420,7 +420,7 @@ public class shopControl : MonoBehaviour
             gameManager.weaponSelecionado = 1;
 
             // The save key "weaponSelecionado" holds the slot number 1 to 15, the same numbering
-            // that Update's switch expects.
+            // that Update's checks expect.
             PlayerPrefs.SetInt("weaponSelecionado", gameManager.weaponSelecionado);
 
             // The label changes only on the slot being equipped; labels on other slots are not
@@ -440,7 +440,7 @@ public class shopControl : MonoBehaviour
             ItemCompra.sprite = itemSendoComprado.icon;
             // This is the ItemsShop object's name, and it is the same value confirmaCompraItems
             // compares to find the bat being bought.
-            nomeDoItemCompra.text = itemSendoComprado.name.ToString();
+            nomeDoItemCompra.text = itemSendoComprado.name;
             valorItemCompra.text = itemSendoComprado.valor.ToString();
         }
     }
@@ -469,7 +469,7 @@ public class shopControl : MonoBehaviour
             panelConfirmarCompra.gameObject.SetActive(true);
             panelBlock.gameObject.SetActive(true);
             ItemCompra.sprite = itemSendoComprado.icon;
-            nomeDoItemCompra.text = itemSendoComprado.name.ToString();
+            nomeDoItemCompra.text = itemSendoComprado.name;
             valorItemCompra.text = itemSendoComprado.valor.ToString();
         }
 
@@ -495,7 +495,7 @@ public class shopControl : MonoBehaviour
             panelConfirmarCompra.gameObject.SetActive(true);
             panelBlock.gameObject.SetActive(true);
             ItemCompra.sprite = itemSendoComprado.icon;
-            nomeDoItemCompra.text = itemSendoComprado.name.ToString();
+            nomeDoItemCompra.text = itemSendoComprado.name;
             valorItemCompra.text = itemSendoComprado.valor.ToString();
         }
     }
@@ -520,7 +520,7 @@ public class shopControl : MonoBehaviour
             panelConfirmarCompra.gameObject.SetActive(true);
             panelBlock.gameObject.SetActive(true);
             ItemCompra.sprite = itemSendoComprado.icon;
-            nomeDoItemCompra.text = itemSendoComprado.name.ToString();
+            nomeDoItemCompra.text = itemSendoComprado.name;
             valorItemCompra.text = itemSendoComprado.valor.ToString();
         }
     }
@@ -545,7 +545,7 @@ public class shopControl : MonoBehaviour
             panelConfirmarCompra.gameObject.SetActive(true);
             panelBlock.gameObject.SetActive(true);
             ItemCompra.sprite = itemSendoComprado.icon;
-            nomeDoItemCompra.text = itemSendoComprado.name.ToString();
+            nomeDoItemCompra.text = itemSendoComprado.name;
             valorItemCompra.text = itemSendoComprado.valor.ToString();
         }
     }
@@ -570,7 +570,7 @@ public class shopControl : MonoBehaviour
             panelConfirmarCompra.gameObject.SetActive(true);
             panelBlock.gameObject.SetActive(true);
             ItemCompra.sprite = itemSendoComprado.icon;
-            nomeDoItemCompra.text = itemSendoComprado.name.ToString();
+            nomeDoItemCompra.text = itemSendoComprado.name;
             valorItemCompra.text = itemSendoComprado.valor.ToString();
         }
     }
@@ -595,7 +595,7 @@ public class shopControl : MonoBehaviour
             panelConfirmarCompra.gameObject.SetActive(true);
             panelBlock.gameObject.SetActive(true);
             ItemCompra.sprite = itemSendoComprado.icon;
-            nomeDoItemCompra.text = itemSendoComprado.name.ToString();
+            nomeDoItemCompra.text = itemSendoComprado.name;
             valorItemCompra.text = itemSendoComprado.valor.ToString();
         }
     }
@@ -620,7 +620,7 @@ public class shopControl : MonoBehaviour
             panelConfirmarCompra.gameObject.SetActive(true);
             panelBlock.gameObject.SetActive(true);
             ItemCompra.sprite = itemSendoComprado.icon;
-            nomeDoItemCompra.text = itemSendoComprado.name.ToString();
+            nomeDoItemCompra.text = itemSendoComprado.name;
             valorItemCompra.text = itemSendoComprado.valor.ToString();
         }
     }
@@ -645,7 +645,7 @@ public class shopControl : MonoBehaviour
             panelConfirmarCompra.gameObject.SetActive(true);
             panelBlock.gameObject.SetActive(true);
             ItemCompra.sprite = itemSendoComprado.icon;
-            nomeDoItemCompra.text = itemSendoComprado.name.ToString();
+            nomeDoItemCompra.text = itemSendoComprado.name;
             valorItemCompra.text = itemSendoComprado.valor.ToString();
         }
     }
@@ -670,7 +670,7 @@ public class shopControl : MonoBehaviour
             panelConfirmarCompra.gameObject.SetActive(true);
             panelBlock.gameObject.SetActive(true);
             ItemCompra.sprite = itemSendoComprado.icon;
-            nomeDoItemCompra.text = itemSendoComprado.name.ToString();
+            nomeDoItemCompra.text = itemSendoComprado.name;
             valorItemCompra.text = itemSendoComprado.valor.ToString();
         }
     }
@@ -695,7 +695,7 @@ public class shopControl : MonoBehaviour
             panelConfirmarCompra.gameObject.SetActive(true);
             panelBlock.gameObject.SetActive(true);
             ItemCompra.sprite = itemSendoComprado.icon;
-            nomeDoItemCompra.text = itemSendoComprado.name.ToString();
+            nomeDoItemCompra.text = itemSendoComprado.name;
             valorItemCompra.text = itemSendoComprado.valor.ToString();
         }
     }
@@ -720,7 +720,7 @@ public class shopControl : MonoBehaviour
             panelConfirmarCompra.gameObject.SetActive(true);
             panelBlock.gameObject.SetActive(true);
             ItemCompra.sprite = itemSendoComprado.icon;
-            nomeDoItemCompra.text = itemSendoComprado.name.ToString();
+            nomeDoItemCompra.text = itemSendoComprado.name;
             valorItemCompra.text = itemSendoComprado.valor.ToString();
         }
     }
@@ -745,7 +745,7 @@ public class shopControl : MonoBehaviour
             panelConfirmarCompra.gameObject.SetActive(true);
             panelBlock.gameObject.SetActive(true);
             ItemCompra.sprite = itemSendoComprado.icon;
-            nomeDoItemCompra.text = itemSendoComprado.name.ToString();
+            nomeDoItemCompra.text = itemSendoComprado.name;
             valorItemCompra.text = itemSendoComprado.valor.ToString();
         }
     }
@@ -770,7 +770,7 @@ public class shopControl : MonoBehaviour
             panelConfirmarCompra.gameObject.SetActive(true);
             panelBlock.gameObject.SetActive(true);
             ItemCompra.sprite = itemSendoComprado.icon;
-            nomeDoItemCompra.text = itemSendoComprado.name.ToString();
+            nomeDoItemCompra.text = itemSendoComprado.name;
             valorItemCompra.text = itemSendoComprado.valor.ToString();
         }
     }
@@ -795,7 +795,7 @@ public class shopControl : MonoBehaviour
             panelConfirmarCompra.gameObject.SetActive(true);
             panelBlock.gameObject.SetActive(true);
             ItemCompra.sprite = itemSendoComprado.icon;
-            nomeDoItemCompra.text = itemSendoComprado.name.ToString();
+            nomeDoItemCompra.text = itemSendoComprado.name;
             valorItemCompra.text = itemSendoComprado.valor.ToString();
         }
     }
